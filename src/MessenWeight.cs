@@ -107,7 +107,7 @@ namespace Diet_Buddy
           this.pictureBox1.Size = new Size(new Point(227, 263));
           this.btnMessenCancel.Location = new Point(btnMessenCancel.Location.X, 412);
           this.btnMessenOK.Location = new Point(btnMessenOK.Location.X, 412);
-          pictureBox1.Load(Application.StartupPath + @"\Graphics\bodyfatscale.jpg");
+          pictureBox1.Load(Application.StartupPath + "/Graphics/bodyfatscale.jpg");
 
           // The text is rebuilt by clearing it and then appending at the caret. The font is set
           // again after InsertLink so the trailing text uses the normal font.
@@ -147,7 +147,7 @@ namespace Diet_Buddy
           this.pictureBox1.Size = new Size(new Point(227, 294));
           this.btnMessenCancel.Location = new Point(btnMessenCancel.Location.X, 443);
           this.btnMessenOK.Location = new Point(btnMessenOK.Location.X, 443);
-          pictureBox1.Load(Application.StartupPath + @"\Graphics\How to measure.gif");
+          pictureBox1.Load(Application.StartupPath + "/Graphics/How to measure.gif");
 
           this.lblMessen.Text = "";
           lblMessen.SelectionFont = normalFont;

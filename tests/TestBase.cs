@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Diet_Buddy;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Every test starts from a Data folder without the files the program writes; shipped data stays.
+    /// </summary>
+    public abstract class TestBase
+    {
+        protected static readonly string DataPath = Path.Combine(Application.StartupPath, "Data");
+
+        protected TestBase()
+        {
+            foreach (string name in new[] { "users.ini", "lastuser.ini", "preferences.ini", "advertisements.lst" })
+                File.Delete(Path.Combine(DataPath, name));
+            foreach (string file in Directory.GetFiles(DataPath, "*.dbu"))
+                File.Delete(file);
+        }
+
+        /// <summary>A private field of a form, such as a control of its designer file</summary>
+        protected static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Calls a private method of a form, such as an event handler</summary>
+        protected static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        protected static string UserFile(string name)
+        {
+            return Path.Combine(DataPath, name + ".dbu");
+        }
+    }
+}
