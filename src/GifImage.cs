@@ -88,8 +88,10 @@ namespace Diet_Buddy
         {
             gifImage.SelectActiveFrame(dimension, index);
             // Reads the delay of this frame at byte offset index*4 and stores it in DisplayTime
-            // for the caller's timer.
-            time = BitConverter.ToInt32(gifImage.GetPropertyItem(20736).Value, index * 4) * 10;
+            // for the caller's timer. Where the value holds only the selected frame's delay
+            // (libgdiplus), that one is read.
+            byte[] delays = gifImage.GetPropertyItem(20736).Value;
+            time = BitConverter.ToInt32(delays, delays.Length > index * 4 ? index * 4 : 0) * 10;
             if (time <= 0)
                 time = 1000;
             // Returns a clone so the caller owns a separate image that later frame changes do not

@@ -651,14 +651,14 @@ namespace Diet_Buddy
             {
                 formMain.workout.InitWeek(i + 1, int.Parse(fields[i]));
             }
-            // If a week file is missing or invalid, loading stops there, and the weeks after it
-            // are left uninitialised.
+            // If a week file is missing or invalid, loading stops there and no workout is kept.
             for (int i = 0; i < maxWeeks; i++)
             {
                 filename = filepath + "week" + (i + 1) + ".dbw";
                 if (!File.Exists(filename))
                 {
                     MessageBox.Show("Could not load workout week!\r\nFile " + filename + " not found!", "ERROR");
+                    formMain.workout = null;
                     return;
                 }
                 sr = new StreamReader(filename, System.Text.Encoding.Unicode);
@@ -666,6 +666,7 @@ namespace Diet_Buddy
                 if (!readLine.Trim().Equals("<DietBuddy WorkoutWeek v2.0>"))
                 {
                     MessageBox.Show("Invalid File Format!\r\n" + filename + "\r\nCould not load workout week", "ERROR");
+                    formMain.workout = null;
                     return;
                 }
                 string descr = "";

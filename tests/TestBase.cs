@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Diet_Buddy;
@@ -12,7 +13,7 @@ namespace Tests
     /// <summary>
     /// Every test starts from a Data folder without the files the program writes; shipped data stays.
     /// </summary>
-    public abstract class TestBase
+    public abstract class TestBase : IDisposable
     {
         protected static readonly string DataPath = Path.Combine(Application.StartupPath, "Data");
 
@@ -22,6 +23,27 @@ namespace Tests
                 File.Delete(Path.Combine(DataPath, name));
             foreach (string file in Directory.GetFiles(DataPath, "*.dbu"))
                 File.Delete(file);
+        }
+
+        /// <summary>Closes the windows a test left open (splash screens, dialogs)</summary>
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+        }
+
+        /// <summary>
+        /// Creates a user through the New user dialog's OK, as the User menu does
+        /// </summary>
+        protected static User CreateUser(MainForm form, string name, bool female)
+        {
+            NewUser dialog = new NewUser(form);
+            Field<TextBox>(dialog, "textName").Text = name;
+            Field<TextBox>(dialog, "textAge").Text = "30";
+            Field<TextBox>(dialog, "textHeight").Text = female ? "65" : "70";
+            Field<RadioButton>(dialog, "rbMale").Checked = !female;
+            Call(dialog, "BtnOKClick", null, EventArgs.Empty);
+            return form.user;
         }
 
         /// <summary>A private field of a form, such as a control of its designer file</summary>
