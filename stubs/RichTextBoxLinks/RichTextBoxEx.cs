@@ -34,6 +34,9 @@ namespace RichTextBoxLinks
         /// <param name="text">Text of the link</param>
         public void InsertLink(string text)
         {
+            // Mono keeps colours and fonts only once the control has its handle.
+            if (!IsHandleCreated)
+                CreateHandle();
             int start = SelectionStart;
             SelectedText = text;
             Select(start, text.Length);
