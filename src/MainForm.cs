@@ -46,7 +46,7 @@ namespace Diet_Buddy
             {
                 splash = new Splash();
                 splash.Show();
-                splash.Refresh();
+                Application.DoEvents();
             }
             // data must exist before InOut: converting a v1 measurement file writes into it.
             data = new Data();
@@ -180,7 +180,7 @@ namespace Diet_Buddy
 
         private void MnuDeleteUserClick(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Delete " + user.Name + " and all of her or his measurements?", "Delete user", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show("Delete " + user.Name + " and all measurements?", "Delete user", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 inout.DeleteUser(user);
                 user = null;
