@@ -94,9 +94,9 @@ namespace Diet_Buddy
             time = BitConverter.ToInt32(delays, delays.Length > index * 4 ? index * 4 : 0) * 10;
             if (time <= 0)
                 time = 1000;
-            // Returns a clone so the caller owns a separate image that later frame changes do not
-            // alter; the caller is responsible for disposing it.
-            return (Image)gifImage.Clone();
+            // Returns a new bitmap of the selected frame, a separate image that later frame changes
+            // do not alter; the caller is responsible for disposing it.
+            return new Bitmap(gifImage);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
@@ -74,10 +75,11 @@ namespace Tests
         {
             GifImage gif = new GifImage(new MainForm().workout.GetGIFfile(1, 0));
             Assert.Equal(2, gif.FrameCount);
-            gif.GetNextFrame();
+            Bitmap first = (Bitmap)gif.GetNextFrame();
             Assert.Equal(500, gif.DisplayTime);
-            gif.GetNextFrame();
+            Bitmap second = (Bitmap)gif.GetNextFrame();
             Assert.Equal(300, gif.DisplayTime);
+            Assert.NotEqual(first.GetPixel(0, 0), second.GetPixel(0, 0));
             gif.GetNextFrame();
             Assert.Equal(500, gif.DisplayTime);
         }
