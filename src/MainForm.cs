@@ -390,7 +390,15 @@ namespace Diet_Buddy
 
         private void PicAdClick(object sender, EventArgs e)
         {
-            Process.Start(ad.link);
+            try
+            {
+                Process.Start(ad.link);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono on Linux can't shell-execute a URL; xdg-open hands it to the desktop's browser.
+                Process.Start("xdg-open", ad.link);
+            }
         }
 
         private void WebDecisionDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)

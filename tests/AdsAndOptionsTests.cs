@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -66,6 +67,25 @@ namespace Tests
             Assert.Equal(ad.image + ";http://a.example/;Test ad;15", line);
             Assert.DoesNotContain("http://127.0.0.1", line);
             File.Delete(banner);
+        }
+
+        [Fact]
+        public void AClickOnTheBannerHandsTheShownAdsLinkToTheBrowser()
+        {
+            string script = Path.Combine(DataPath, "browser.sh");
+            string received = Path.Combine(DataPath, "browser.out");
+            File.Delete(received);
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > '" + received + "'\n");
+            Process.Start("chmod", "+x '" + script + "'").WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", script);
+            MainForm form = new MainForm();
+            Call(form, "PicAdClick", null, EventArgs.Empty);
+            for (int i = 0; i < 100 && !File.Exists(received); i++)
+                System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(200);
+            Assert.Equal(Field<AdElement>(form, "ad").link, File.ReadAllText(received).Trim());
+            File.Delete(script);
+            File.Delete(received);
         }
 
         [Fact]
