@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace Diet_Buddy
 {
     /// <summary>
-    /// Main window of Diet Buddy. Holds the objects that the other classes reach through it.
+    /// Main window. Holds the objects that the other classes reach through it.
     /// </summary>
     public partial class MainForm : Form
     {
