@@ -285,6 +285,8 @@ namespace Diet_Buddy
             if (j < 0)
                 return;
             textDescription.Text = workout.GetDescr(data.CurrentWeek, j);
+            if (gif != null)
+                gif.Dispose();
             gif = new GifImage(workout.GetGIFfile(data.CurrentWeek, j));
             TimerGifTick(sender, e);
             timerGif.Start();

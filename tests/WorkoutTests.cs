@@ -82,6 +82,11 @@ namespace Tests
             Assert.NotEqual(first.GetPixel(0, 0), second.GetPixel(0, 0));
             gif.GetNextFrame();
             Assert.Equal(500, gif.DisplayTime);
+
+            GifImage still = new GifImage(Path.Combine(Application.StartupPath, "Graphics", "bodyfatscale.jpg"));
+            Assert.Equal(1, still.FrameCount);
+            still.GetNextFrame();
+            Assert.Equal(1000, still.DisplayTime);
         }
     }
 }
