@@ -47,7 +47,7 @@ namespace Diet_Buddy
         public void Print(PrintElement element)
         {
             // For example, "Stand\n\nBend\nRepeat 10 times\n" gives buf "Stand\nBend\n" and
-            // mainDescription "Repeat 10 times".
+            // mainDescription "Repeat 10 times". A description without text gives an empty one.
             string[] lines = description.Split('\n');
             int idx = lines.Length - 1;
             for (; idx >= 0; idx--)
@@ -57,7 +57,7 @@ namespace Diet_Buddy
                     break;
                 }
             }
-            string mainDescription = lines[idx];
+            string mainDescription = idx >= 0 ? lines[idx] : "";
             string buf = "";
             for (int idx2 = 0; idx2 < idx; idx2++)
             {
@@ -110,6 +110,7 @@ namespace Diet_Buddy
         {
             Pen pen = new Pen(engine.PrintBrush, width);
             graphics.DrawLine(pen, elementBounds.Left, yPos + 2, elementBounds.Right, yPos + 2);
+            pen.Dispose();
         }
     }
 
@@ -187,11 +188,13 @@ namespace Diet_Buddy
         {
             // The text is measured in the same bold font that Draw uses, so the wrapped height
             // matches the drawn text.
-            return graphics.MeasureString(Text, MakeBoldFont(engine.PrintFont), new SizeF(pageBounds.Width, pageBounds.Height), new StringFormat()).Height;
+            using (Font font = MakeBoldFont(engine.PrintFont))
+                return graphics.MeasureString(Text, font, new SizeF(pageBounds.Width, pageBounds.Height), new StringFormat()).Height;
         }
         public void Draw(PrintEngine engine, float yPos, Graphics graphics, Rectangle elementBounds)
         {
-            graphics.DrawString(engine.ReplaceTokens(Text), MakeBoldFont(engine.PrintFont), engine.PrintBrush, new RectangleF(elementBounds.Left, yPos, elementBounds.Width, elementBounds.Height), new StringFormat());
+            using (Font font = MakeBoldFont(engine.PrintFont))
+                graphics.DrawString(engine.ReplaceTokens(Text), font, engine.PrintBrush, new RectangleF(elementBounds.Left, yPos, elementBounds.Width, elementBounds.Height), new StringFormat());
         }
         private Font MakeBoldFont(Font printFont)
         {
@@ -234,14 +237,15 @@ namespace Diet_Buddy
         }
 
         /// <summary>
-        /// Frames are laid out in rows of as many whole frames as fit across the width. For
-        /// example, 7 frames 200 wide at zoom 0.5 on a width of 650 give 6 per row and 2 rows.
+        /// Frames are laid out in rows of as many whole frames as fit across the width, but at least
+        /// one. For example, 7 frames 200 wide at zoom 0.5 on a width of 650 give 6 per row and 2
+        /// rows.
         /// </summary>
         public float CalculateHeight(PrintEngine engine, Graphics graphics, Rectangle pageBounds)
         {
             int num = gif.FrameCount;
             float width = gif.GetWidth() * zoom;
-            int numPerRow = (int)Math.Floor((float)pageBounds.Width / width);
+            int numPerRow = Math.Max(1, (int)Math.Floor((float)pageBounds.Width / width));
             int numRows = (int)Math.Ceiling((float)num / numPerRow);
             return gif.GetHeight() * numRows * zoom;
         }
@@ -310,6 +314,7 @@ namespace Diet_Buddy
             preview.Document = this;
 
             preview.ShowDialog();
+            preview.Dispose();
         }
 
         public void ShowPageSettings()
