@@ -35,9 +35,9 @@ namespace Diet_Buddy
             CultureInfo ci = new CultureInfo("en-us");
 
             // The first line is the version header and selects the layout of the remaining lines.
-            // An empty file returns null here, so Trim fails.
+            // An empty file returns null here and counts as an unknown header.
             string line = sr.ReadLine();
-            switch (line.Trim())
+            switch ((line ?? "").Trim())
             {
                 case "<DietBuddy Preferences v2.1>": // V2.1 add bodyfatscale option
                     line = sr.ReadLine();

@@ -120,13 +120,17 @@ namespace Tests
         }
 
         [Fact]
-        public void AVersion2_0PreferencesFileIsReadAndRewrittenAsVersion2_1()
+        public void AVersion2_0PreferencesFileIsRewrittenAsVersion2_1AndAnEmptyOneGivesTheDefaults()
         {
             string file = Path.Combine(DataPath, "preferences.ini");
             File.WriteAllLines(file, new[] { "<DietBuddy Preferences v2.0>", "False", "True" }, Encoding.Unicode);
             General general = new General();
             Assert.True(!general.splash && general.tips && general.bodyfatscale);
             Assert.Equal(new[] { "<DietBuddy Preferences v2.1>", "False", "True", "True" }, File.ReadAllLines(file, Encoding.Unicode));
+
+            File.WriteAllText(file, "");
+            Assert.Equal(new[] { "ERROR" }, CloseMessages(() => general = new General()));
+            Assert.True(general.splash && !general.tips && general.bodyfatscale);
         }
     }
 }

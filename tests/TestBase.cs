@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,6 +57,27 @@ namespace Tests
         protected static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs the action, closing each message box that it shows, and returns the boxes' captions
+        /// </summary>
+        protected static List<string> CloseMessages(Action action)
+        {
+            List<string> captions = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    captions.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return captions;
         }
 
         protected static string UserFile(string name)
