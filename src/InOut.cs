@@ -617,7 +617,7 @@ namespace Diet_Buddy
         /// </summary>
         private string CreateValidFilename(string username)
         {
-            char[] invalidChars = { ';', '=', '+', '<', '>', '|', '"', '[', ']', ' ', '\\', '?' };
+            char[] invalidChars = { ';', '=', '+', '<', '>', '|', '"', '[', ']', ' ', '\\', '?', '/', ':', '*' };
             int index = username.IndexOfAny(invalidChars);
             while (index != -1)
             {

@@ -57,6 +57,15 @@ namespace Tests
             Assert.Equal("Anna", Assert.Single(new MainForm().inout.GetUsers()).Name);
         }
 
+        [Fact]
+        public void ANameWithASlashColonOrStarKeepsItsMeasurementsInTheDataFolder()
+        {
+            MainForm form = new MainForm();
+            Assert.Empty(CloseMessages(() => CreateUser(form, "Ann/Lee: *", true)));
+            Assert.True(File.Exists(UserFile("AnnLee")));
+            Assert.Equal("Ann/Lee: *", new MainForm().user.Name);
+        }
+
         [Theory]
         [InlineData(" ", "30", "65", "textName")]
         [InlineData("Anna", "3O", "65", "textAge")]
