@@ -57,6 +57,7 @@ namespace Diet_Buddy
                         //Problems while loading - use default Advertisements
                         this.DefaultAds(f);
                     }
+                    c.Dispose();
                 }
                 //No connection? Use default Advertisements
                 else

@@ -116,8 +116,8 @@ namespace Diet_Buddy
                         // even if the remote image has changed.
                         if (!File.Exists(ad.image))
                         {
-                            WebClient wc = new WebClient();
-                            wc.DownloadFile(fields[0], ad.image);
+                            using (WebClient wc = new WebClient())
+                                wc.DownloadFile(fields[0], ad.image);
                             File.SetAttributes(ad.image, FileAttributes.Hidden);
                         }
                     }
@@ -243,6 +243,7 @@ namespace Diet_Buddy
             // make ReadLine return null here.
             if (!readLine.Trim().Equals("<DietBuddy UserList v1.0 - DO NOT CHANGE!>"))
             {
+                sr.Close();
                 MessageBox.Show("Invalid File Format!", "Error");
                 return;
             }
@@ -541,6 +542,7 @@ namespace Diet_Buddy
             }
             else
             {
+                sr.Close();
                 MessageBox.Show(filename + "\r\nInvalid File Format! Could not load saved measurements", "ERROR");
                 return data;
             }
@@ -665,6 +667,7 @@ namespace Diet_Buddy
                 readLine = sr.ReadLine();
                 if (!readLine.Trim().Equals("<DietBuddy WorkoutWeek v2.0>"))
                 {
+                    sr.Close();
                     MessageBox.Show("Invalid File Format!\r\n" + filename + "\r\nCould not load workout week", "ERROR");
                     formMain.workout = null;
                     return;

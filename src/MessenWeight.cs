@@ -220,8 +220,8 @@ namespace Diet_Buddy
         // released.
         Owner.Enabled = true;
         Owner.Activate();
-        this.Dispose();
         Close();
+        this.Dispose();
       }
       /// <summary>
       /// Only digits, control characters and the dot reach the box. Control characters are
@@ -339,8 +339,8 @@ namespace Diet_Buddy
           formMain.FormAktualisieren();
           Owner.Enabled = true;
           Owner.Activate();
-          this.Dispose();
           Close();
+          this.Dispose();
         }
       }
       /// <summary>
