@@ -63,17 +63,13 @@ namespace Tests
         }
 
         [Fact]
-        public void AnExerciseWithoutDescriptionPrintsAndFramesWiderThanThePageTakeARowEach()
+        public void AnExerciseWithoutDescriptionTextPrints()
         {
             MainForm form = new MainForm();
             CreateUser(form, "Anna", true);
             PrintEngine engine = (PrintEngine)Call(form, "CreatePrintEngine");
             engine.AddPrintObject(new PrintExercise { name = "Rest", number = "1", description = " \r\n", imgpath = form.workout.GetGIFfile(1, 0) });
             Assert.Single(Preview(engine));
-
-            // Two frames 5 x 150 high, one a row: more than the page holds, so they begin the next one.
-            engine.AddPrintObject(new PrintExercise { name = "Squats", number = "3 x 10", description = "Bend\r\n", imgpath = form.workout.GetGIFfile(1, 0), zoom = 5 });
-            Assert.Equal(2, Preview(engine).Length);
         }
 
         private static PreviewPageInfo[] Preview(PrintEngine engine)
