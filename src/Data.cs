@@ -10,7 +10,7 @@ namespace Diet_Buddy
     public class Data
     {
         /// <summary>Which week are we currently working on? Important for Workout and DietPlan</summary>
-        private int currenteeek;
+        private int currentweek;
         /// <summary>Start date of the current week</summary>
         private DateTime weekstartdate;
         /// <summary>Array holding all the data</summary>
@@ -21,8 +21,8 @@ namespace Diet_Buddy
         /// </summary>
         public int CurrentWeek
         {
-            get { return currenteeek; }
-            set { currenteeek = value; }
+            get { return currentweek; }
+            set { currentweek = value; }
         }
 
         /// <summary>
