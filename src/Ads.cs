@@ -33,7 +33,7 @@ namespace Diet_Buddy
             }
             //If the Advertisements Liste doesn't exist, or is older than 2 weeks, try to get the file from the internet
             if ((!File.Exists(Application.StartupPath + "\\Data\\advertisements.lst")) || 
-                (DateTime.Now - File.GetLastWriteTime(Application.StartupPath + "\\Data\\advertisements.lst")).Ticks > 12096000000000L)
+                (DateTime.Now - File.GetLastWriteTime(Application.StartupPath + "\\Data\\advertisements.lst")).Ticks > 14 * TimeSpan.TicksPerDay)
             {
                 //Can we connect to the Internet? If so, let's do it.
                 if (f.IsConnectedToInternet())
