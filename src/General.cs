@@ -32,7 +32,6 @@ namespace Diet_Buddy
         {
             string file = Application.StartupPath + "\\Data\\preferences.ini";
             StreamReader sr = new StreamReader(file, Encoding.Unicode);
-            CultureInfo ci = new CultureInfo("en-us");
 
             // The first line is the version header and selects the layout of the remaining lines.
             // An empty file returns null here and counts as an unknown header.
@@ -84,7 +83,6 @@ namespace Diet_Buddy
             // FileMode.Create truncates any existing file, so every save replaces the whole file.
             FileStream fs = new FileStream(file, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs, Encoding.Unicode);
-            CultureInfo ci = new CultureInfo("en-us");
             sw.WriteLine("<DietBuddy Preferences v2.1>");
             sw.Flush();
             sw.WriteLine(_splash.ToString());

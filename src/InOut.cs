@@ -63,7 +63,6 @@ namespace Diet_Buddy
         {
             FileStream fs = new FileStream(filename, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Unicode);
-            CultureInfo ci = new CultureInfo("en-us");
             for (int i = 0; i < ads.Length; i++)
             {
                 // Fields are joined with ';' and nothing is escaped. A ';' inside a link or
@@ -89,7 +88,6 @@ namespace Diet_Buddy
             bool writeToFile = false;
             
             StreamReader sr = new StreamReader(filename, System.Text.Encoding.Unicode);
-            CultureInfo ci = new CultureInfo("en-us");
             while ((readLine = sr.ReadLine()) != null)
             {
                 ad = new AdElement();

@@ -79,7 +79,6 @@ namespace Diet_Buddy
       private void BodyfatMode()
       {
         Font normalFont = new Font("Microsoft Sans Serif", 9, FontStyle.Regular);
-        Font boldFont = new Font("Microsoft Sans Serif", 9, FontStyle.Bold);
         if (BodyfatScale) // Dann blende Elemente aus, die für die direkte Eingabe des Umfangs gebraucht werden
         {
           this.lblWaist.Visible = false;
