@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace Diet_Buddy
 {
-    #region Primitives
+    #region Printables
     /// <summary>
     /// Section with a bold headline over a 2-unit rule, then the description, a 1-unit rule and a
     /// blank line.
@@ -245,7 +245,7 @@ namespace Diet_Buddy
         {
             int num = gif.FrameCount;
             float width = gif.GetWidth() * zoom;
-            int numPerRow = Math.Max(1, (int)Math.Floor((float)pageBounds.Width / width));
+            int numPerRow = Math.Max(1, (int)Math.Floor(pageBounds.Width / width));
             int numRows = (int)Math.Ceiling((float)num / numPerRow);
             return gif.GetHeight() * numRows * zoom;
         }
@@ -321,8 +321,7 @@ namespace Diet_Buddy
         {
             PageSetupDialog dialog = new PageSetupDialog();
             // Changes from the dialog are kept only when the user confirms with OK.
-            PageSettings settings = DefaultPageSettings;
-            dialog.PageSettings = settings;
+            dialog.PageSettings = DefaultPageSettings;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 DefaultPageSettings = dialog.PageSettings;
