@@ -99,8 +99,7 @@ namespace Diet_Buddy
             // The new slot is always the last one, so entries keep insertion order;
             // DiagrammIndizes relies on them being sorted by date.
             AddItem();
-            int LengthAfter = _daten.Length;
-            _daten.SetValue(d, LengthAfter - 1);
+            _daten.SetValue(d, _daten.Length - 1);
         }
         
         /// <summary>
