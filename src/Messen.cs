@@ -101,9 +101,9 @@ namespace Diet_Buddy
           this.lblNeckInfo.Visible = false;
           this.lblNeckLbs.Text = "%";
 
-          this.lblCircum.Size = new Size(new Point(133, 45));
-          this.Size = new Size(new Point(408, 476));
-          this.pictureBox1.Size = new Size(new Point(227, 263));
+          this.lblCircum.Size = new Size(133, 45);
+          this.Size = new Size(408, 476);
+          this.pictureBox1.Size = new Size(227, 263);
           this.btnMessenCancel.Location = new Point(btnMessenCancel.Location.X, 412);
           this.btnMessenOK.Location = new Point(btnMessenOK.Location.X, 412);
           pictureBox1.Load(Application.StartupPath + "/Graphics/bodyfatscale.jpg");
@@ -141,9 +141,9 @@ namespace Diet_Buddy
           this.lblNeck.Visible = true;
           this.lblNeckInfo.Visible = true;
           this.lblNeckLbs.Text = "in";
-          this.lblCircum.Size = new Size(new Point(133, 71));
-          this.Size = new Size(new Point(408, 507));
-          this.pictureBox1.Size = new Size(new Point(227, 294));
+          this.lblCircum.Size = new Size(133, 71);
+          this.Size = new Size(408, 507);
+          this.pictureBox1.Size = new Size(227, 294);
           this.btnMessenCancel.Location = new Point(btnMessenCancel.Location.X, 443);
           this.btnMessenOK.Location = new Point(btnMessenOK.Location.X, 443);
           pictureBox1.Load(Application.StartupPath + "/Graphics/How to measure.gif");
