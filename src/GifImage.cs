@@ -41,8 +41,7 @@ namespace Diet_Buddy
             // Property 20736 holds the frame delays in hundredths of a second, one 4-byte value
             // per frame; multiplying by 10 gives milliseconds, e.g. 15 becomes 150. A still image
             // may lack it.
-            if (Array.IndexOf(gifImage.PropertyIdList, 20736) >= 0)
-                time = BitConverter.ToInt32(gifImage.GetPropertyItem(20736).Value, 0) * 10;
+            time = BitConverter.ToInt32(GetDelays(), 0) * 10;
             // A missing or zero delay falls back to one second.
             if (time <= 0) time = 1000;
         }
@@ -92,13 +91,21 @@ namespace Diet_Buddy
             // Reads the delay of this frame at byte offset index*4 and stores it in DisplayTime
             // for the caller's timer. Where the value holds only the selected frame's delay
             // (libgdiplus), that one is read; an image without delays gets none.
-            byte[] delays = Array.IndexOf(gifImage.PropertyIdList, 20736) >= 0 ? gifImage.GetPropertyItem(20736).Value : new byte[4];
+            byte[] delays = GetDelays();
             time = BitConverter.ToInt32(delays, delays.Length > index * 4 ? index * 4 : 0) * 10;
             if (time <= 0)
                 time = 1000;
             // Returns a new bitmap of the selected frame, a separate image that later frame changes
             // do not alter; the caller is responsible for disposing it.
             return new Bitmap(gifImage);
+        }
+
+        /// <summary>
+        /// Value of property 20736, the frame delays; a single zero delay where the image has none
+        /// </summary>
+        private byte[] GetDelays()
+        {
+            return Array.IndexOf(gifImage.PropertyIdList, 20736) >= 0 ? gifImage.GetPropertyItem(20736).Value : new byte[4];
         }
 
         /// <summary>
