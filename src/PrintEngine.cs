@@ -257,9 +257,9 @@ namespace Diet_Buddy
             float height = gif.GetHeight() * zoom;
             for (int i = 0; i < num; i++)
             {
-                // Each frame is copied into a Bitmap that is disposed as soon as it has been
-                // drawn.
-                Image img = new Bitmap(gif.GetNextFrame());
+                // GetNextFrame hands out each frame as a Bitmap of its own, which is disposed as
+                // soon as it has been drawn.
+                Image img = gif.GetNextFrame();
                 graphics.DrawImage(img, new RectangleF(x, yPos, width, height));
                 img.Dispose();
                 x += width;
